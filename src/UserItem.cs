@@ -71,12 +71,12 @@ namespace DataExporter
             {
                 // Images load from the pic folder beside the executable. If the file is missing,
                 // Image.FromFile throws and construction fails.
-                this.pictureBox1.Image = Image.FromFile(exePath + "\\pic\\red.gif");
+                this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "red.gif"));
             }
             else
             {
                 this.txUserName.ReadOnly = true;
-                this.pictureBox1.Image = Image.FromFile(exePath + "\\pic\\green.gif");
+                this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "green.gif"));
             }
         }
 
@@ -91,7 +91,7 @@ namespace DataExporter
 
         protected ArrayList translation_list = new ArrayList();
 
-        protected bool FillFormByUserDetail(string UserName)
+        internal static bool FillFormByUserDetail(string UserName)
         {
             string CurrentFile = UserName + "\\user.xml";
 
@@ -197,10 +197,10 @@ namespace DataExporter
                     {
                         case DialogResult.OK:
                             {
-                                this.UpdateXML(CurFolder);
+                                this.UpdateXML(GetUserNameFolder());
 
                                 string exePath = Application.StartupPath;
-                                this.pictureBox1.Image = Image.FromFile(exePath + "\\pic\\green.gif");
+                                this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "green.gif"));
                                 this.txUserName.ReadOnly = true;
                             }
                             break;
@@ -228,7 +228,7 @@ namespace DataExporter
                                 this.lbNum.Text = (NewNickName.Split('_'))[1];
 
                                 string exePath = Application.StartupPath;
-                                this.pictureBox1.Image = Image.FromFile(exePath + "\\pic\\green.gif");
+                                this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "green.gif"));
                                 this.txUserName.ReadOnly = true;
                             }
                             break;
@@ -360,9 +360,7 @@ namespace DataExporter
 
             if (elem != null)
             {
-                // The node was just found by this exact text, so this assignment writes back the
-                // same value.
-                elem.InnerText = this.txUserName.Text + "_" + this.lbNum.Text;
+                elem.InnerText = "" + sender;
             }
             m_xmld.Save(this.CurrentFolder + "\\users.xml");
 
