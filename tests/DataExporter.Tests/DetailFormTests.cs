@@ -42,15 +42,16 @@ namespace DataExporter.Tests
         public void Details_are_saved_and_shown_again_and_cancel_writes_nothing()
         {
             UserItem row = Rows[1];
-            string shownName = null, shownSurname = null;
+            string shownName = null, shownSurname = null, shownPhone = null;
             Answer(d => { shownName = Text(d, "txName"); Fill(d, "Surname", "Petrov"); Ok(d); });
             Get<Button>(row, "btnSave").PerformClick();
-            Answer(d => { shownSurname = Text(d, "txSurname"); Fill(d, "Surname", "Sidorov"); Get<Button>(d, "btnCancel").PerformClick(); });
+            Answer(d => { shownSurname = Text(d, "txSurname"); shownPhone = Text(d, "txPhone"); Fill(d, "Surname", "Sidorov"); Get<Button>(d, "btnCancel").PerformClick(); });
             Get<Button>(row, "btnSave").PerformClick();
 
             AllAnswered();
             Assert.Equal("Petr", shownName);
             Assert.Equal("Petrov", shownSurname);
+            Assert.Equal("", shownPhone);
             Assert.Equal("Petrov", Details(Petr)["Surname"].InnerText);
             Assert.Equal(new[] { Ivan, Petr }, Index());
             Assert.True(Green(row));

@@ -69,11 +69,7 @@ namespace DataExporter.Tests
 
         // Answers the modal dialogs (MessageBox, DetailForm) in the order they open, as a user would;
         // one that no answer waits for is cancelled and counted
-        protected void Answer(params Action<Form>[] dialogs)
-        {
-            foreach (Action<Form> answer in dialogs)
-                answers.Enqueue(answer);
-        }
+        protected void Answer(Action<Form> answer) => answers.Enqueue(answer);
 
         void timer_Tick(object sender, EventArgs e)
         {
