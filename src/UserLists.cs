@@ -11,7 +11,6 @@ namespace DataExporter
     {
         string DataFolder;
         string CurrentLang;
-        protected ArrayList translation_list = new ArrayList();
 
         public UserLists()
             : this(Application.StartupPath + "\\Data", ConfigurationManager.AppSettings["lang"])
@@ -25,7 +24,7 @@ namespace DataExporter
             DataFolder = _dataFolder;
             CurrentLang = _lang;
 
-            translation_list = Localizator.getLocalizationXMLElements(_lang, "UserLists");
+            ArrayList translation_list = Localizator.getLocalizationXMLElements(_lang, "UserLists");
             this.Text = Localizator.getTranslationFromList(translation_list, "Text");
             btnAdd.Text = Localizator.getTranslationFromList(translation_list, "btnAdd");
 
