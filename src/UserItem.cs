@@ -171,8 +171,7 @@ namespace DataExporter
         // Кнопка открытия панели для детализации данных
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Allows Cyrillic (including ё/Ё), Latin, digits, underscore and space. Names
-            // containing an underscore break the Split('_') calls further down.
+            // Allows Cyrillic (including ё/Ё), Latin, digits, underscore and space.
             Regex nameChecker = new Regex(@"^[а-яА-Яa-zA-Z_0-9 ёЁ]+$");
 
             // An empty name passes this check. It creates a new record through the GUID-based
@@ -222,10 +221,9 @@ namespace DataExporter
 
                                 this.UpdateXML(NewNickName);
 
-                                // Splits "Name_Guid" on the first two pieces. A name containing
-                                // '_' would put part of the name in lbNum.
-                                this.txUserName.Text = NewNickName.Split('_')[0];
-                                this.lbNum.Text = (NewNickName.Split('_'))[1];
+                                // Splits "Name_Guid" at the last '_', as the name may hold '_' and the GUID none.
+                                this.txUserName.Text = NewNickName.Substring(0, NewNickName.LastIndexOf('_'));
+                                this.lbNum.Text = NewNickName.Substring(NewNickName.LastIndexOf('_') + 1);
 
                                 string exePath = Application.StartupPath;
                                 this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "green.gif"));
@@ -284,8 +282,9 @@ namespace DataExporter
                     xmld.Save(CurrentFile);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return;
             }
         }
@@ -327,7 +326,7 @@ namespace DataExporter
 
                     // The index entry is removed and the parent is refreshed before the folder is
                     // deleted. A delete failure therefore leaves the folder on disk with no entry,
-                    // and the exception is swallowed.
+                    // and the error is shown.
                     this.Visible = false;
                     object[] pList = new object[2];
                     // Calls the parent's refresh delegate with two null arguments, matching an
@@ -341,9 +340,9 @@ namespace DataExporter
                         Directory.Delete(NameDir, true);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.GetBaseException().Message);
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -373,7 +372,7 @@ namespace DataExporter
             if (NewName != CurName)
                 Directory.Move(NewName, CurName);
 
-            this.txUserName.Text = ("" + sender).Split('_')[0];
+            this.txUserName.Text = ("" + sender).Substring(0, ("" + sender).LastIndexOf('_'));
         }
 
         protected string TEMP_txUserName = "";
@@ -428,7 +427,7 @@ namespace DataExporter
                     {
                         // Copy-then-delete is done instead of Directory.Move. Only top-level
                         // entries are copied with File.Copy, so a subfolder makes File.Copy throw,
-                        // and the catch leaves both folders in place with the index unchanged.
+                        // and the catch leaves both folders in place with the index and the old name unchanged.
                         Directory.CreateDirectory(DirDestination);
                         string[] files = Directory.GetFileSystemEntries(DirSource);
                         if (files.Length > 0)
@@ -457,7 +456,7 @@ namespace DataExporter
                         }
                         m_xmld.Save(this.CurrentFolder + "\\users.xml");
                     }
-                    catch (Exception) { };
+                    catch (Exception) { this.txUserName.Text = TEMP_txUserName; };
                 }
                 this.txUserName.ReadOnly = true;
 

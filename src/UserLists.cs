@@ -47,7 +47,7 @@ namespace DataExporter
                 bool userdata_full = UserItem.FillFormByUserDetail(DataFolder + "\\" + NameFolder);
 
                 UserItem item = AddUserItem(userdata_full, i);
-                item.SetControlNumber(NameFolder.Split('_')[1], NameFolder.Split('_')[0]);
+                item.SetControlNumber(NameFolder.Substring(NameFolder.LastIndexOf('_') + 1), NameFolder.Substring(0, NameFolder.LastIndexOf('_')));
             }
         }
 

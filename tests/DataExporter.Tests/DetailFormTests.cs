@@ -24,14 +24,17 @@ namespace DataExporter.Tests
         {
             Get<Button>(Window, "btnAdd").PerformClick();
             UserItem row = Rows[2];
-            Answer(d => { Ok(d); Fill(d, "Name", "Olga"); Fill(d, "Phone", "123"); Ok(d); });
+            Answer(d => { Ok(d); Fill(d, "Name", "Olga_Ivanova"); Fill(d, "Phone", "123"); Ok(d); });
             Message(DialogResult.OK);
             Get<Button>(row, "btnSave").PerformClick();
 
             AllAnswered();
             string olga = row.GetUserNameFolder();
-            Assert.StartsWith("Olga_", olga);
+            Assert.StartsWith("Olga_Ivanova_", olga);
+            Assert.Equal("Olga_Ivanova", Text(row, "txUserName"));
             Assert.Equal(new[] { Ivan, Petr, olga }, Index());
+            using (UserLists again = new UserLists(Data, "ru"))
+                Assert.Equal(olga, Get<Control>(again, "pnUsers").Controls.Cast<UserItem>().Last().GetUserNameFolder());
             Assert.Equal(new[] { "Name", "Surname", "Patronik", "SerialPasport", "NumberPasport", "Phone", "Fax", "Email",
                 "Address", "WhoPaid", "BirthDate", "Picture" }, Details(olga).ChildNodes.Cast<XmlNode>().Select(n => n.Name));
             Assert.Equal("123", Details(olga)["Phone"].InnerText);
@@ -61,15 +64,15 @@ namespace DataExporter.Tests
         public void A_new_name_in_the_details_renames_folder_index_entry_and_row()
         {
             UserItem row = Rows[0];
-            Answer(d => { Fill(d, "Name", "Vanya"); Ok(d); });
+            Answer(d => { Fill(d, "Name", "Vanya_Ivanov"); Ok(d); });
             Get<Button>(row, "btnSave").PerformClick();
 
             AllAnswered();
-            string vanya = "Vanya" + Ivan.Substring(4);
+            string vanya = "Vanya_Ivanov" + Ivan.Substring(4);
             Assert.Equal(new[] { vanya, Petr }, Index());
-            Assert.Equal("Vanya", Details(vanya)["Name"].InnerText);
+            Assert.Equal("Vanya_Ivanov", Details(vanya)["Name"].InnerText);
             Assert.False(Directory.Exists(Path.Combine(Data, Ivan)));
-            Assert.Equal("Vanya", Text(row, "txUserName"));
+            Assert.Equal("Vanya_Ivanov", Text(row, "txUserName"));
         }
     }
 }
