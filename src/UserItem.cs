@@ -43,10 +43,10 @@ namespace DataExporter
         }
 
         /// <summary>
-        /// userdata_error set to false shows the red marker and leaves the name editable. Set to
+        /// userdata_full set to false shows the red marker and leaves the name editable. Set to
         /// true, it shows the green marker and locks the name.
         /// </summary>
-        public UserItem(string _currentFolder, string _lang, bool userdata_error, Form parent_form, int _NUMBER)
+        public UserItem(string _currentFolder, string _lang, bool userdata_full, Form parent_form, int _NUMBER)
         {
             m_parent = parent_form;
             InitializeComponent();
@@ -67,7 +67,7 @@ namespace DataExporter
 
             string exePath = Application.StartupPath;
 
-            if (userdata_error == false)
+            if (userdata_full == false)
             {
                 // Images load from the pic folder beside the executable. If the file is missing,
                 // Image.FromFile throws and construction fails.

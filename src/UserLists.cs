@@ -51,9 +51,9 @@ namespace DataExporter
             }
         }
 
-        private UserItem AddUserItem(bool userdata_error, int number)
+        private UserItem AddUserItem(bool userdata_full, int number)
         {
-            UserItem item = new UserItem(DataFolder, CurrentLang, userdata_error, this, number);
+            UserItem item = new UserItem(DataFolder, CurrentLang, userdata_full, this, number);
             item.userControlPointer = new EventHandler(LoadUsers);
             pnUsers.Controls.Add(item);
             return item;
