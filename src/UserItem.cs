@@ -364,13 +364,13 @@ namespace DataExporter
             m_xmld.Save(this.CurrentFolder + "\\users.xml");
 
 
-            string NewName = this.CurrentFolder + "\\" + this.txUserName.Text + "_" + this.lbNum.Text;
-            string CurName = this.CurrentFolder + "\\" + sender;
+            string CurName = this.CurrentFolder + "\\" + this.txUserName.Text + "_" + this.lbNum.Text;
+            string NewName = this.CurrentFolder + "\\" + sender;
 
-            // Directory.Move throws if CurName already exists or NewName is missing, and this
+            // Directory.Move throws if NewName already exists or CurName is missing, and this
             // method does not catch it.
             if (NewName != CurName)
-                Directory.Move(NewName, CurName);
+                Directory.Move(CurName, NewName);
 
             this.txUserName.Text = ("" + sender).Substring(0, ("" + sender).LastIndexOf('_'));
         }
