@@ -91,9 +91,9 @@ namespace DataExporter
 
         protected ArrayList translation_list = new ArrayList();
 
-        internal static bool FillFormByUserDetail(string UserName)
+        internal static bool HasFullUserDetail(string UserFolder)
         {
-            string CurrentFile = UserName + "\\user.xml";
+            string CurrentFile = UserFolder + "\\user.xml";
 
             if (File.Exists(CurrentFile))
             {

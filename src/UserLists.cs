@@ -44,7 +44,7 @@ namespace DataExporter
             for (int i = 0; i < m_nodelist.Count; i++)
             {
                 string NameFolder = m_nodelist[i].InnerText;
-                bool userdata_full = UserItem.FillFormByUserDetail(DataFolder + "\\" + NameFolder);
+                bool userdata_full = UserItem.HasFullUserDetail(DataFolder + "\\" + NameFolder);
 
                 UserItem item = AddUserItem(userdata_full, i);
                 item.SetControlNumber(NameFolder.Substring(NameFolder.LastIndexOf('_') + 1), NameFolder.Substring(0, NameFolder.LastIndexOf('_')));
