@@ -242,8 +242,7 @@ namespace DataExporter
         // Метод обновления данных в базе
         protected void UpdateXML(string new_name)
         {
-            string CurDir = this.CurrentFolder;
-            string CurrentFile = CurDir + "\\users.xml";
+            string CurrentFile = this.CurrentFolder + "\\users.xml";
 
             XmlDocument m_xmld;
             XmlElement m_root;
