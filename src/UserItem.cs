@@ -217,13 +217,13 @@ namespace DataExporter
                     {
                         case DialogResult.OK:
                             {
-                                string NewNickName = opened_UserForm.NewGuidFolderName;
+                                string NewFolderName = opened_UserForm.NewGuidFolderName;
 
-                                this.UpdateXML(NewNickName);
+                                this.UpdateXML(NewFolderName);
 
                                 // Splits "Name_Guid" at the last '_', as the name may hold '_' and the GUID none.
-                                this.txUserName.Text = NewNickName.Substring(0, NewNickName.LastIndexOf('_'));
-                                this.lbNum.Text = NewNickName.Substring(NewNickName.LastIndexOf('_') + 1);
+                                this.txUserName.Text = NewFolderName.Substring(0, NewFolderName.LastIndexOf('_'));
+                                this.lbNum.Text = NewFolderName.Substring(NewFolderName.LastIndexOf('_') + 1);
 
                                 string exePath = Application.StartupPath;
                                 this.pictureBox1.Image = Image.FromFile(Path.Combine(exePath, "pic", "green.gif"));
